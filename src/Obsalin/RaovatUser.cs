@@ -1,0 +1,7 @@
+namespace Obsalin
+{
+    public class RaovatUser
+    {
+        public RaovatUser data { get; set; }
+    }
+}
