@@ -17,8 +17,8 @@ namespace Obsalin
 
         public AppSettings()
         {
-            PhoneFormat = Module1.SERT("default", 1849094857);
-            FilterPhoneInitial = Module1.SERT("signin", 759929939);
+            PhoneFormat = Module1.DecodeString("default", 1849094857);
+            FilterPhoneInitial = Module1.DecodeString("signin", 759929939);
             Username = "";
             Password = "";
             IsSaveOnlyHasPhone = 0 != 0;
@@ -28,7 +28,7 @@ namespace Obsalin
             IntervalNextPageMax = 5;
             IntervalDetailMin = 1;
             IntervalDetailMax = 5;
-            FilterUrls = Module1.SERT("", 760371381);
+            FilterUrls = Module1.DecodeString("", 760371381);
         }
     }
 }
