@@ -2,6 +2,6 @@ namespace Obsalin
 {
     public class RaovatUser
     {
-        public RaovatUser data { get; set; }
+        public RaovatUserData data { get; set; }
     }
 }

@@ -1,0 +1,10 @@
+namespace Obsalin
+{
+	using System;
+
+	public class Log
+	{
+		public DateTime Time { get; set; }
+		public string Message { get; set; }
+	}
+}
