@@ -78,6 +78,7 @@ namespace Obsalin
 					}
 				}
 				string[] blocked = cfg.FilterUrls.Split(',').Select(u => u.Trim()).Where(u => u != "").ToArray();
+				string prefix = cfg.PhoneFormat.GetBetween("{", "}");
 				string[] initials = cfg.FilterPhoneInitial.Replace("\r", "").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 				while (!IsDisposed)
 				{
@@ -109,7 +110,7 @@ namespace Obsalin
 							break;
 						}
 						Step("User " + target.UserId);
-						Collect(JsonConvert.DeserializeObject<RaovatUser>(await http.GetStringAsync("/api/users/" + target.UserId)).data, target.Url, initials);
+						Collect(JsonConvert.DeserializeObject<RaovatUser>(await http.GetStringAsync("/api/users/" + target.UserId)).data, target.Url, prefix, initials);
 						await Wait(cfg.IntervalDetailMin, cfg.IntervalDetailMax);
 					}
 					if (Session.Results.Count >= Session.TargetLimit)
@@ -123,9 +124,8 @@ namespace Obsalin
 			}
 		}
 
-		private void Collect(RaovatUserData user, string url, string[] initials)
+		private void Collect(RaovatUserData user, string url, string prefix, string[] initials)
 		{
-			string prefix = Session.Cfg.PhoneFormat.GetBetween("{", "}");
 			string phone = "";
 			if (!string.IsNullOrEmpty(user.phone))
 			{
