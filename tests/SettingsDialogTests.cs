@@ -55,6 +55,37 @@ public class SettingsDialogTests
 	}
 
 	[Fact]
+	public void OkWithANonNumericIntervalSavesNothingAndTellsTheUser()
+	{
+		var told = new System.Collections.Generic.List<string>();
+		var timer = new Timer { Interval = 200 };
+		timer.Tick += (sender, e) =>
+		{
+			foreach (Form open in Application.OpenForms)
+			{
+				if (open.Modal)
+				{
+					told.Add(open.Text);
+					open.Close();
+					return;
+				}
+			}
+		};
+		using (FrmRaovatNetSetting form = Open())
+		{
+			Find<TextBox>(form, "Username").Text = "demo";
+			Find<TextBox>(form, "IntervalListMax").Text = "abc";
+			timer.Start();
+			Find<Button>(form, "btnOK").PerformClick();
+			timer.Stop();
+			Assert.Equal(DialogResult.None, form.DialogResult);
+		}
+		Assert.Single(told);
+		Assert.NotEqual("demo", Session.Cfg.Username);
+		Assert.Equal(new AppSettings().IntervalListMax, Session.Cfg.IntervalListMax);
+	}
+
+	[Fact]
 	public void ResetDefaultPutsBackTheValuesOfNewSettings()
 	{
 		Session.Cfg.Username = "demo";

@@ -154,9 +154,17 @@ namespace Obsalin
 				{
 					IntervalDetailMax.Text = "10";
 				}
-				if (FilterUrls.Text.Right(1) == ",,,")
+				if (FilterUrls.Text.Right(1) == ",")
 				{
 					FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
+				}
+				foreach (UITextBox box in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax })
+				{
+					if (!int.TryParse(box.Text, out _))
+					{
+						box.Focus();
+						throw new FormatException(LblInterval.Text + ": " + box.Text);
+					}
 				}
 				num = 3;
 				Session.Cfg.Username = Username.Text;
@@ -169,11 +177,13 @@ namespace Obsalin
 				Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
 				Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
 				Session.Cfg.FilterUrls = FilterUrls.Text;
-				Session.LastUpdate = DateTime.Now;
+				Session.LastUpdate = DateTime.UtcNow;
 			}
 			catch (Exception ex)
 			{
 				App.Debug(string.Format("[BtnOK_Click.{0}] [{1}]", num, ex.Message), "Ъ■Ћшцтя\ue25f");
+				DialogResult = DialogResult.None;
+				MessageBox.Show(this, ex.Message, Text);
 			}
 		}
 
