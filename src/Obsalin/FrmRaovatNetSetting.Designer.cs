@@ -22,17 +22,17 @@ namespace Obsalin
 			LblInterval = new UILabel { Name = "LblInterval", Location = new Point(10, 158), AutoSize = true };
 			LblIntervalList = new UILabel { Name = "LblIntervalList", Location = new Point(20, 188), AutoSize = true };
 			IntervalListMin = new UITextBox { Name = "IntervalListMin", Location = new Point(140, 185), Width = 50 };
-			uiLabel11 = new UILabel { Name = "uiLabel11", Location = new Point(195, 188), AutoSize = true, Text = "-" };
+			LblDash1 = new UILabel { Name = "LblDash1", Location = new Point(195, 188), AutoSize = true, Text = "-" };
 			IntervalListMax = new UITextBox { Name = "IntervalListMax", Location = new Point(215, 185), Width = 50 };
 			LblSecond1 = new UILabel { Name = "LblSecond1", Location = new Point(275, 188), AutoSize = true };
 			LblIntervalNextPage = new UILabel { Name = "LblIntervalNextPage", Location = new Point(20, 218), AutoSize = true };
 			IntervalNextPageMin = new UITextBox { Name = "IntervalNextPageMin", Location = new Point(140, 215), Width = 50 };
-			uiLabel7 = new UILabel { Name = "uiLabel7", Location = new Point(195, 218), AutoSize = true, Text = "-" };
+			LblDash2 = new UILabel { Name = "LblDash2", Location = new Point(195, 218), AutoSize = true, Text = "-" };
 			IntervalNextPageMax = new UITextBox { Name = "IntervalNextPageMax", Location = new Point(215, 215), Width = 50 };
 			LblSecond2 = new UILabel { Name = "LblSecond2", Location = new Point(275, 218), AutoSize = true };
 			LblIntervalDetail = new UILabel { Name = "LblIntervalDetail", Location = new Point(20, 248), AutoSize = true };
 			IntervalDetailMin = new UITextBox { Name = "IntervalDetailMin", Location = new Point(140, 245), Width = 50 };
-			uiLabel1 = new UILabel { Name = "uiLabel1", Location = new Point(195, 248), AutoSize = true, Text = "-" };
+			LblDash3 = new UILabel { Name = "LblDash3", Location = new Point(195, 248), AutoSize = true, Text = "-" };
 			IntervalDetailMax = new UITextBox { Name = "IntervalDetailMax", Location = new Point(215, 245), Width = 50 };
 			LblSecond3 = new UILabel { Name = "LblSecond3", Location = new Point(275, 248), AutoSize = true };
 			BtnReset = new UISymbolButton { Name = "BtnReset", Location = new Point(20, 282), Width = 160 };
@@ -45,8 +45,8 @@ namespace Obsalin
 			LblFilterUrls = new UILabel { Name = "LblFilterUrls", Location = new Point(10, 170), AutoSize = true };
 			FilterUrls = new UITextBox { Name = "FilterUrls", Location = new Point(10, 192), Size = new Size(450, 80), Multiline = true, ScrollBars = ScrollBars.Vertical };
 			TabOptions.Controls.AddRange(new Control[] { LblLogin, LblUsername, Username, LblPassword, Password, LblOptions, IsSaveOnlyHasPhone, LblInterval,
-				LblIntervalList, IntervalListMin, uiLabel11, IntervalListMax, LblSecond1, LblIntervalNextPage, IntervalNextPageMin, uiLabel7, IntervalNextPageMax, LblSecond2,
-				LblIntervalDetail, IntervalDetailMin, uiLabel1, IntervalDetailMax, LblSecond3, BtnReset });
+				LblIntervalList, IntervalListMin, LblDash1, IntervalListMax, LblSecond1, LblIntervalNextPage, IntervalNextPageMin, LblDash2, IntervalNextPageMax, LblSecond2,
+				LblIntervalDetail, IntervalDetailMin, LblDash3, IntervalDetailMax, LblSecond3, BtnReset });
 			TabFilters.Controls.AddRange(new Control[] { LblPhoneFormat, PhoneFormat, LblFilterPhoneInitial, FilterPhoneInitial, FilterPhoneInitialInfo, LblFilterUrls, FilterUrls });
 			Tab1.TabPages.AddRange(new[] { TabOptions, TabFilters });
 			Controls.Add(Tab1);

@@ -32,11 +32,11 @@ namespace Obsalin
 
 		private UILabel LblIntervalList;
 
-		private UILabel uiLabel11;
+		private UILabel LblDash1;
 
 		private UITextBox IntervalListMax;
 
-		private UILabel uiLabel7;
+		private UILabel LblDash2;
 
 		private UITextBox IntervalNextPageMax;
 
@@ -46,7 +46,7 @@ namespace Obsalin
 
 		private UILabel LblIntervalNextPage;
 
-		private UILabel uiLabel1;
+		private UILabel LblDash3;
 
 		private UITextBox IntervalDetailMax;
 
@@ -112,8 +112,7 @@ namespace Obsalin
 
 		private void BtnReset_Click(object sender, EventArgs e)
 		{
-			AppSettings appSettings = new AppSettings();
-			SetCfg(appSettings);
+			SetCfg(new AppSettings());
 		}
 
 		private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -123,13 +122,13 @@ namespace Obsalin
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			int num = 0;
+			int step = 0;
 			try
 			{
-				num = 1;
+				step = 1;
 				Session.Cfg.PhoneFormat = PhoneFormat.Text;
 				Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
-				num = 2;
+				step = 2;
 				if (IntervalListMin.Text == "")
 				{
 					IntervalListMin.Text = "5";
@@ -166,7 +165,7 @@ namespace Obsalin
 						throw new FormatException(LblInterval.Text + ": " + box.Text);
 					}
 				}
-				num = 3;
+				step = 3;
 				Session.Cfg.Username = Username.Text;
 				Session.Cfg.Password = Password.Text.EncryptRSA("");
 				Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
@@ -181,7 +180,7 @@ namespace Obsalin
 			}
 			catch (Exception ex)
 			{
-				App.Debug(string.Format("[BtnOK_Click.{0}] [{1}]", num, ex.Message), "Ъ■Ћшцтя\ue25f");
+				App.Debug(string.Format("[BtnOK_Click.{0}] [{1}]", step, ex.Message), "Ъ■Ћшцтя\ue25f");
 				DialogResult = DialogResult.None;
 				MessageBox.Show(this, ex.Message, Text);
 			}
@@ -239,25 +238,23 @@ namespace Obsalin
 
 		public void SetFilterPhoneInitial()
 		{
-			string text = "@\"\"";
+			string info = "@\"\"";
 			try
 			{
 				FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("\r", "");
 				Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
 				if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
 				{
-					string s = PhoneFormat.Text.GetBetween("{", "}");
+					string prefix = PhoneFormat.Text.GetBetween("{", "}");
 					if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
 					{
-						string value = FilterPhoneInitial.Text;
-						string[] array = value.Split("\n", StringSplitOptions.None);
-						List<string> list = new List<string>();
-						string[] array2 = array;
-						foreach (string text2 in array2)
+						string[] lines = FilterPhoneInitial.Text.Split("\n", StringSplitOptions.None);
+						List<string> patterns = new List<string>();
+						foreach (string line in lines)
 						{
-							list.Add(s + text2 + "}@\"\"");
+							patterns.Add(prefix + line + "}@\"\"");
 						}
-						text = string.Join("|", list);
+						info = string.Join("|", patterns);
 					}
 				}
 			}
@@ -265,7 +262,7 @@ namespace Obsalin
 			{
 				App.Debug("[SetFilterPhoneInitial] " + ex.Message, "薴薴薴薴薴");
 			}
-			FilterPhoneInitialInfo.Text = text + " " + BaseConfig<CT>.Current.PhoneInitial;
+			FilterPhoneInitialInfo.Text = info + " " + BaseConfig<CT>.Current.PhoneInitial;
 		}
 
 		protected override void Dispose(bool disposing)
