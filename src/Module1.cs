@@ -10,27 +10,25 @@ using System.Text;
 internal class Module1
 {
     [DllImport("kernel32.dll", EntryPoint = "VirtualProtect")]
-    private static extern unsafe bool VirtualProtect(byte* p0, int p1, uint p2, ref uint p3);
+    private static extern unsafe bool VirtualProtect(byte* lpAddress, int dwSize, uint flNewProtect, ref uint lpflOldProtect);
 
-    public static string DecodeString(string e, int n)
+    public static string DecodeString(string text, int key)
     {
         // Decodes only when the caller is this same assembly; any other caller gets null.
         if (Assembly.GetExecutingAssembly().FullName == Assembly.GetCallingAssembly().FullName)
         {
-            StringBuilder s = new StringBuilder();
-            string x = e;
-            var @as = 0;
+            StringBuilder result = new StringBuilder();
+            var i = 0;
 
 
-            while (@as < x.Length)
+            while (i < text.Length)
             {
-                char by = x[@as];
-                // The XOR yields an int, and the char cast keeps only the low 16 bits of n.
-                s.Append((char)(by ^ n));
-                @as = @as + 1;
+                // The XOR yields an int, and the char cast keeps only the low 16 bits of key.
+                result.Append((char)(text[i] ^ key));
+                i = i + 1;
             }
 
-            return s.ToString();
+            return result.ToString();
         }
 
         return default;
@@ -38,39 +36,31 @@ internal class Module1
 
     public static string XorWithKey(string text, string key)
     {
-        int n = 0;
-        char @as = default;
-        var e = new StringBuilder();
+        int i = 0;
+        var result = new StringBuilder();
 
-        while (n < text.Length)
+        while (i < text.Length)
         {
             // The key repeats: a 5-character text with a 2-character key uses key indices
             // 0,1,0,1,0. An empty key throws on any non-empty text.
-            int s = n % key.Length;
-            var x = key[s];
-            @as = (char)(text[n] ^ x);
-            e.Append(@as);
-            n = n + 1;
+            result.Append((char)(text[i] ^ key[i % key.Length]));
+            i = i + 1;
         }
 
-        return e.ToString();
+        return result.ToString();
     }
 
     public static string XorWithKeyAlt(string text, string key)
     {
-        int n = 0;
-        char @as = default;
-        var e = new StringBuilder();
+        int i = 0;
+        var result = new StringBuilder();
 
-        while (n < text.Length)
+        while (i < text.Length)
         {
-            int s = n % key.Length;
-            var x = key[s];
-            @as = (char)(text[n] ^ x);
-            e.Append(@as);
-            n = n + 1;
+            result.Append((char)(text[i] ^ key[i % key.Length]));
+            i = i + 1;
         }
 
-        return e.ToString();
+        return result.ToString();
     }
 }
