@@ -22,7 +22,7 @@ namespace Obsalin
 
         public string Name()
         {
-            return this.Account.Code + global::Module1.DecodeString("郹", 1607831760) + this.Account.Id;
+            return this.Account.Code + Module1.DecodeString("郹", 1607831760) + this.Account.Id;
         }
 
         public FrmTemplate PluginForm()

@@ -21,7 +21,7 @@ namespace Obsalin
             FilterPhoneInitial = Module1.DecodeString("signin", 759929939);
             Username = "";
             Password = "";
-            IsSaveOnlyHasPhone = 0 != 0;
+            IsSaveOnlyHasPhone = false;
             IntervalListMin = 1;
             IntervalListMax = 5;
             IntervalNextPageMin = 1;
